@@ -1,0 +1,55 @@
+using Kafedra02.Data;
+using Kafedra02.Stubs;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
+
+namespace Kafedra02
+{
+    public class Startup
+    {
+        public Startup(IConfiguration configuration)
+        {
+            Configuration = configuration;
+        }
+
+        public IConfiguration Configuration { get; }
+
+        public void ConfigureServices(IServiceCollection services)
+        {
+            services.AddControllersWithViews();
+
+            // SQL Server is the product's database; in Development SQLite stands in for it.
+            services.AddDbContext<Kafedra02Context>((provider, options) =>
+            {
+                var connection = Configuration.GetConnectionString("Kafedra02Context");
+                if (provider.GetRequiredService<IWebHostEnvironment>().IsDevelopment())
+                    options.UseSqlite(connection)
+                        .ReplaceService<IMigrationsSqlGenerator, SqliteClrTypeMigrationsSqlGenerator>();
+                else
+                    options.UseSqlServer(connection);
+            });
+        }
+
+        public void Configure(IApplicationBuilder app, IWebHostEnvironment env)
+        {
+            if (env.IsDevelopment())
+                app.UseDeveloperExceptionPage();
+
+            app.UseStaticFiles();
+
+            app.UseRouting();
+
+            app.UseEndpoints(endpoints =>
+            {
+                endpoints.MapControllerRoute(
+                    name: "default",
+                    pattern: "{controller=Disziplinas}/{action=Index}/{id?}");
+            });
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Kafedra02.Data;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace Kafedra02.Tests
+{
+    public class SiteTests
+    {
+        // The real host in Development, on a new SQLite file with the InitialCreate migration applied.
+        private static WebApplicationFactory<Program> Development()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            var site = new WebApplicationFactory<Program>().WithWebHostBuilder(builder => builder
+                .UseEnvironment("Development")
+                .ConfigureAppConfiguration((_, config) => config.AddInMemoryCollection(
+                    new Dictionary<string, string> { ["ConnectionStrings:Kafedra02Context"] = "Data Source=" + file })));
+            using var scope = site.Services.CreateScope();
+            scope.ServiceProvider.GetRequiredService<Kafedra02Context>().Database.Migrate();
+            return site;
+        }
+
+        [Fact]
+        public void MigrationCreatesTheSelfReferencingSchema()
+        {
+            using var site = Development();
+            using (var scope = site.Services.CreateScope())
+            {
+                var context = scope.ServiceProvider.GetRequiredService<Kafedra02Context>();
+                Assert.Contains("20210405093132_InitialCreate", context.Database.GetAppliedMigrations());
+                context.Add(new Disziplina { Nazvanie = "Parent", Disziplinas = new List<Disziplina> { new Disziplina { Nazvanie = "Child" } } });
+                context.SaveChanges();
+            }
+            using (var scope = site.Services.CreateScope())
+            {
+                var context = scope.ServiceProvider.GetRequiredService<Kafedra02Context>();
+                var parent = context.Disziplina.Include(d => d.Disziplinas).Single(d => d.Nazvanie == "Parent");
+                Assert.Equal("Child", Assert.Single(parent.Disziplinas).Nazvanie);
+                Assert.Equal(parent.DisziplinaID, context.Entry(parent.Disziplinas.Single()).Property<int?>("DisziplinaID1").CurrentValue);
+            }
+        }
+    }
+}
