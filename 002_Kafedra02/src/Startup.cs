@@ -6,7 +6,9 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.Hosting;
+using System.IO;
 
 namespace Kafedra02
 {
@@ -41,6 +43,14 @@ namespace Kafedra02
                 app.UseDeveloperExceptionPage();
 
             app.UseStaticFiles();
+            // The client scripts come from npm; node_modules is served as ~/lib.
+            var scripts = Path.Combine(env.ContentRootPath, "node_modules");
+            if (Directory.Exists(scripts))
+                app.UseStaticFiles(new StaticFileOptions
+                {
+                    FileProvider = new PhysicalFileProvider(scripts),
+                    RequestPath = "/lib"
+                });
 
             app.UseRouting();
 

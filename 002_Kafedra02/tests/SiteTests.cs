@@ -50,5 +50,42 @@ namespace Kafedra02.Tests
                 Assert.Equal(parent.DisziplinaID, context.Entry(parent.Disziplinas.Single()).Property<int?>("DisziplinaID1").CurrentValue);
             }
         }
+
+        [Fact]
+        public async Task CreateFormSavesAndTheListShowsWhatWasSaved()
+        {
+            using var site = Development();
+            var client = site.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+            var form = WebUtility.HtmlDecode(await client.GetStringAsync("/Disziplinas/Create"));
+            Assert.Contains("Название дисциплины", form);
+            Assert.Contains("Направление- Бакалавр или Магистр или Аспирант", form);
+            Assert.Contains("/lib/jquery-validation-unobtrusive/dist/jquery.validate.unobtrusive.min.js", form);
+            var token = Regex.Match(form, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+
+            var fields = new[] { "Nazvanie", "ZachetEdin", "KursRabota", "KontRabota", "FormaOzenki", "ObrzavProgramma",
+                "DDopPole01", "DDopPole02", "DDopPole03", "DDopPole04", "DDopPole05" };
+            foreach (var filled in new[] { true, false })
+            {
+                var values = fields.ToDictionary(f => f, f => filled ? "Значение " + f : "");
+                values["__RequestVerificationToken"] = token;
+                var posted = await client.PostAsync("/Disziplinas/Create", new FormUrlEncodedContent(values));
+                Assert.Equal(HttpStatusCode.Redirect, posted.StatusCode);
+                Assert.Equal("/", posted.Headers.Location.OriginalString);
+            }
+
+            var list = WebUtility.HtmlDecode(await client.GetStringAsync("/"));
+            Assert.All(fields, f => Assert.Contains("<td>Значение " + f + "</td>", list));
+            Assert.Equal(3, Regex.Matches(list, "<tr>").Count);
+        }
+
+        [Fact]
+        public async Task CreateRefusesAPostWithoutTheAntiforgeryToken()
+        {
+            using var site = Development();
+            var posted = await site.CreateClient().PostAsync("/Disziplinas/Create",
+                new FormUrlEncodedContent(new Dictionary<string, string> { ["Nazvanie"] = "Forged" }));
+            Assert.Equal(HttpStatusCode.BadRequest, posted.StatusCode);
+            Assert.DoesNotContain("Forged", await site.CreateClient().GetStringAsync("/"));
+        }
     }
 }
