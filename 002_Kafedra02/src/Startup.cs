@@ -41,6 +41,8 @@ namespace Kafedra02
         {
             if (env.IsDevelopment())
                 app.UseDeveloperExceptionPage();
+            else
+                app.UseExceptionHandler("/Home/Error");
 
             app.UseStaticFiles();
             // The client scripts come from npm; node_modules is served as ~/lib.

@@ -87,5 +87,17 @@ namespace Kafedra02.Tests
             Assert.Equal(HttpStatusCode.BadRequest, posted.StatusCode);
             Assert.DoesNotContain("Forged", await site.CreateClient().GetStringAsync("/"));
         }
+
+        [Fact]
+        public async Task AFailedRequestOutsideDevelopmentShowsTheErrorPageWithItsRequestId()
+        {
+            // The shipped appsettings.json names LocalDB, which cannot be opened on this machine.
+            using var site = new WebApplicationFactory<Program>().WithWebHostBuilder(builder => builder.UseEnvironment("Production"));
+            var response = await site.CreateClient().GetAsync("/Disziplinas");
+            Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
+            var page = await response.Content.ReadAsStringAsync();
+            Assert.Contains("An error occurred while processing your request.", page);
+            Assert.Matches("<strong>Request ID:</strong> <code>[^<]+</code>", page);
+        }
     }
 }
